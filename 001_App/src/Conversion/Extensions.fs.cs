@@ -1,0 +1,37 @@
+using System;
+using Microsoft.FSharp.Core;
+
+namespace Conversion
+{
+    internal static class Converters
+    {
+        [Serializable]
+        internal class InvariantStringConverter : FSharpFunc<object, string>
+        {
+            internal InvariantStringConverter()
+            {
+            }
+
+            public override string Invoke(object x)
+            {
+                object obj2 = x;
+                if (obj2 != null)
+                {
+                    IFormattable formattable = obj2 as IFormattable;
+                    IFormattable formattable2;
+                    if (formattable != null)
+                    {
+                        formattable2 = formattable;
+                        // A null format asks for the type's default format; invariant culture
+                        // keeps output such as 1.5 the same on every machine, never "1,5".
+                        return formattable2.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                    object x2 = obj2;
+                    return x2.ToString();
+                }
+                // A null input yields empty text rather than throwing.
+                return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using Microsoft.FSharp.Core;
+using System;
+using System.Globalization;
+namespace Formatting
+{
+    static class ObjectFormatter
+    {
+        [System.Serializable]
+        internal class InvariantToStringFunction : FSharpFunc<object, String>
+        {
+            internal InvariantToStringFunction()
+            {
+            }
+
+            override public String Invoke(object x)
+            {
+                object xx = x;
+                if (xx != null)
+                {
+                    IFormattable xf;
+                    // Passing null as the format asks for the general format, so numbers and dates
+                    // come out the same on every machine whatever the current culture.
+                    if (null != (xf = xx as IFormattable)) return (string)xf.ToString(null, CultureInfo.InvariantCulture);
+                    return xx.ToString();
+                }
+                // A null value is shown as empty text rather than throwing.
+                return "";
+            }
+        }
+    }
+}
