@@ -3,7 +3,7 @@ using System;
 using System.Globalization;
 namespace Formatting
 {
-    static class ObjectFormatter
+    static partial class ObjectFormatter
     {
         [System.Serializable]
         internal class InvariantToStringFunction : FSharpFunc<object, String>

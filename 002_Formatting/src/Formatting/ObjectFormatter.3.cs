@@ -5,7 +5,7 @@ using Microsoft.FSharp.Collections;
 
 namespace Formatting
 {
-    internal static class ObjectFormatter
+    internal static partial class ObjectFormatter
     {
         [Serializable()]
         internal class InvariantStringConverter : FSharpFunc<Object,string>

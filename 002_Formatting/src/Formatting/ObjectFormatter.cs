@@ -3,7 +3,7 @@ namespace Formatting
     using Microsoft.FSharp.Core;
     using System;
 
-    internal static class ObjectFormatter
+    internal static partial class ObjectFormatter
     {
         [Serializable]
         internal class InvariantFormatFunc : FSharpFunc<object, string>
