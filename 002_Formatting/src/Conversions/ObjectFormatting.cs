@@ -1,9 +1,6 @@
 namespace Conversions {
 	using System;
 	using Microsoft.FSharp.Core;
-	using Ms = Microsoft.FSharp.Collections;
-	using Mp = Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.Unit,System.IO.TextWriter,Microsoft.FSharp.Core.Unit,Microsoft.FSharp.Core.Unit>;
-	using Mq = Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.Unit,System.Text.StringBuilder,Microsoft.FSharp.Core.Unit,Microsoft.FSharp.Core.Unit>;
 
 	internal static class ObjectFormatting {
 		[Serializable]
