@@ -18,7 +18,8 @@ namespace Formatting {
                                 (string)null,
                                 (System.IFormatProvider)(object)System.Globalization.CultureInfo.InvariantCulture);
                         }
-                    // Values without IFormattable use their own ToString, which ignores culture.
+                    // Values without IFormattable use their own ToString, which may still depend on
+                    // culture.
                     object other = value;
                     return other.ToString();
                     }
