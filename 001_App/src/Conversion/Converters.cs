@@ -18,16 +18,13 @@ namespace Conversion
                 if (obj2 != null)
                 {
                     IFormattable formattable = obj2 as IFormattable;
-                    IFormattable formattable2;
                     if (formattable != null)
                     {
-                        formattable2 = formattable;
                         // A null format asks for the type's default format; invariant culture
                         // keeps output such as 1.5 the same on every machine, never "1,5".
-                        return formattable2.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
+                        return formattable.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
                     }
-                    object x2 = obj2;
-                    return x2.ToString();
+                    return obj2.ToString();
                 }
                 // A null input yields empty text rather than throwing.
                 return "";
