@@ -8,20 +8,16 @@ namespace Conversions {
 			internal ObjectToInvariantString() {
 			}
 			public override string Invoke(object x) {
-			  object value = (object)x;
-			  if (value != null) {
-				System.IFormattable formattable = value as System.IFormattable;
-				System.IFormattable formattableValue;
-				if ((object)formattable != null) {
-				  formattableValue = formattable;
+			  if (x != null) {
+				System.IFormattable formattable = x as System.IFormattable;
+				if (formattable != null) {
 				  // A null format asks for the type's general format; the invariant culture keeps
 				  // decimal separators and date layouts the same on every machine.
-				  return formattableValue.ToString((string)null, (System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				  return formattable.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
 				}
-				object plainValue = value;
 				// Values that are not IFormattable fall back to their own ToString, which may
 				// still depend on the current culture.
-				return plainValue.ToString();
+				return x.ToString();
 			  }
 			  // Null becomes empty text rather than throwing.
 			  return "";

@@ -9,16 +9,13 @@ namespace Converters {
                 var value = x;
                 if (value != null) {
                     var formattable = value as IFormattable;
-                    IFormattable formattableValue;
                     if (formattable != null) {
-                        formattableValue = formattable;
                         // A null format string selects each type's general format; invariant
                         // culture keeps numbers and dates identical across machines.
-                        return formattableValue.ToString(null,
+                        return formattable.ToString(null,
                         System.Globalization.CultureInfo.InvariantCulture);
                     }
-                    var other = value;
-                    return other.ToString();
+                    return value.ToString();
                 }
                 // Null input yields empty text instead of throwing.
                 return "";

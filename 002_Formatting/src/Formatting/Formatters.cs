@@ -22,8 +22,7 @@ namespace Formatting
                 if (v != null) {
                     return v.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
                 } else {
-                    var obj = (object)x;
-                    return obj.ToString();
+                    return x.ToString();
                 }
             }
         }

@@ -4,24 +4,21 @@ namespace Formatting {
         internal class ObjectFormatter : Microsoft.FSharp.Core.FSharpFunc<object, string> {
             internal ObjectFormatter() {}
             public override string Invoke(object x) {
-                object value = (object)x;
+                object value = x;
                 if(value != null){
                     System.IFormattable formattable = value as System.IFormattable;
-                    System.IFormattable invariant;
-                    if((object)formattable != null) {
-                        invariant = formattable;
+                    if(formattable != null) {
                         // A null format asks for the general format, and the invariant culture
                         // makes numbers and dates give the same text on every machine, e.g. 1.5
                         // stays "1.5" rather than "1,5".
                         return
-                            invariant.ToString(
-                                (string)null,
-                                (System.IFormatProvider)(object)System.Globalization.CultureInfo.InvariantCulture);
+                            formattable.ToString(
+                                null,
+                                System.Globalization.CultureInfo.InvariantCulture);
                         }
                     // Values without IFormattable use their own ToString, which may still depend on
                     // culture.
-                    object other = value;
-                    return other.ToString();
+                    return value.ToString();
                     }
                 // A null value becomes empty text, never an exception.
                 return "";

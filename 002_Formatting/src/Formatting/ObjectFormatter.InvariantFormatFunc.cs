@@ -21,13 +21,11 @@ namespace Formatting
                     IFormattable formattable = obj2 as IFormattable;
                     if (formattable != null)
                     {
-                        IFormattable formattable2 = formattable;
                         // A null format selects the value's default (general) format; the
                         // invariant culture keeps the output identical across regional settings.
-                        return formattable2.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
+                        return formattable.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
                     }
-                    object obj3 = obj2;
-                    return obj3.ToString();
+                    return obj2.ToString();
                 }
                 return "";
             }

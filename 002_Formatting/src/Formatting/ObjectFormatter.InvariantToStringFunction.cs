@@ -14,14 +14,13 @@ namespace Formatting
 
             override public String Invoke(object x)
             {
-                object xx = x;
-                if (xx != null)
+                if (x != null)
                 {
-                    IFormattable xf;
+                    IFormattable formattable;
                     // Passing null as the format asks for the general format, so numbers and dates
                     // come out the same on every machine whatever the current culture.
-                    if (null != (xf = xx as IFormattable)) return (string)xf.ToString(null, CultureInfo.InvariantCulture);
-                    return xx.ToString();
+                    if (null != (formattable = x as IFormattable)) return formattable.ToString(null, CultureInfo.InvariantCulture);
+                    return x.ToString();
                 }
                 // A null value is shown as empty text rather than throwing.
                 return "";

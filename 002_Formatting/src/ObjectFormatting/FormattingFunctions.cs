@@ -11,17 +11,14 @@ namespace ObjectFormatting
 
       public override string Invoke(object x)
       {
-        object a = x;
-        if (a != null)
+        if (x != null)
         {
-          System.IFormattable a1 = a as System.IFormattable;
-          System.IFormattable local;
-          if (object.ReferenceEquals(a1, null))
-            return a.ToString();
-          local = a1;
+          System.IFormattable formattable = x as System.IFormattable;
+          if (formattable == null)
+            return x.ToString();
           // A null format selects the value's default format; the invariant culture keeps output
           // identical regardless of machine locale.
-          return local.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
+          return formattable.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
         }
         // A null input yields an empty string rather than throwing.
         return "";

@@ -288,7 +288,7 @@ namespace Formatting
         {
           IFormattable formattable = obj as IFormattable;
           if (formattable != null)
-            return formattable.ToString((string)null, (System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            return formattable.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
           else
             return obj.ToString();
         }

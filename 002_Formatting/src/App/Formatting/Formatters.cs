@@ -17,24 +17,20 @@ namespace App.Formatting
             /// </summary>
             public override string Invoke(object x)
             {
-                object obj = (object)x;
-                if (obj != null)
+                if (x != null)
                 {
-                    IFormattable formattable = obj as IFormattable;
-                    IFormattable formattable2;
-                    if ((object)formattable != (object)null)
+                    IFormattable formattable = x as IFormattable;
+                    if (formattable != null)
                     {
-                        formattable2 = formattable;
                         // A null format selects the value's general format, and the invariant
                         // culture keeps numbers and dates identical on every machine.
-                        return formattable2.ToString((string)null, (IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+                        return formattable.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     else
                     {
-                        object obj2 = obj;
                         // Values without IFormattable use their own ToString, so culture-specific
                         // output is possible here.
-                        return obj2.ToString();
+                        return x.ToString();
                     }
                 }
                 else
